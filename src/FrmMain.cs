@@ -1,0 +1,709 @@
+using System;
+using System.Windows.Forms;
+using System.IO.Ports;
+using EosClocks;
+using EOS.Components;
+using GaldaDex.Properties;
+
+namespace GaldaDex
+{
+    public partial class FrmMain : Form
+    {
+        /// <summary>
+        /// These fields cache the values last read from or written to the terminal. btnWrite_Click
+        /// compares each control against its field, so only changed settings are sent.
+        /// </summary>
+        private float _deviceFirmwareVer;
+        private int _deviceBaudRate;
+        private ProtocolType _deviceProtocolType;
+        private int _deviceTRT;
+        private string _deviceLanguage;
+        private DateType _deviceCalendarType;
+        private bool _deviceDayLightSaving;
+        /// <summary>
+        /// When the model is "rst" this holds a combo index (0 = Enable, 1 = Disable). Otherwise it
+        /// holds the numeric repeat-check value, so its meaning depends on the model last read.
+        /// </summary>
+        private int _deviceReapetCheck;
+        private bool _deviceValidityCheck;
+        private bool _devicePCCheck;
+        private PCCheckType _devicePCCheckType;
+        /// <summary>
+        /// Has a doubled underscore, unlike the other cached fields.
+        /// </summary>
+        private ClockIdFormat __deviceClockIdFormat;
+        private string _deviceSetupPassword;
+        private bool _deviceIndentifyState;
+        private bool _deviceVerifyState;
+        private bool _deviceFreeScanState;
+        private int _deviceStandbyWait;
+        private bool _devicePrintReceipt;
+        private int _deviceReserveState;
+        private int _devicePrint1ReceiptState;
+        private Clock _clock;
+        private ComboBox freeScanState;
+        private Label freeScanStateLabel;
+        private ComboBox reapetCheckRestaurant;
+        private ComboBox IdFormat;
+        private Label label9;
+
+
+        public FrmMain()
+            :base()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Opens the connection dialog with the saved settings. On OK it saves them and drops the
+        /// current device.
+        /// </summary>
+        private void connectionSettingsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmConnection f = new FrmConnection();
+
+            f.ConnectionType = Settings.Default.ConnectionType;
+            f.SerialPort = Settings.Default.SerialPort;
+            f.BaudRate = Settings.Default.SerialBaudRate;
+            f.Parity = (Parity)Settings.Default.SerialParity;
+
+            f.IPAddress = Settings.Default.IPAddress;
+            f.IPPort = Settings.Default.IPPort;
+
+            f.ProtocolType = (ProtocolType)Settings.Default.ProtocolType;
+
+            f.TRTAddress = Settings.Default.TRTAddress;
+
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                Settings.Default.ConnectionType = f.ConnectionType;
+                Settings.Default.SerialPort = f.SerialPort;
+                Settings.Default.SerialBaudRate = f.BaudRate;
+                Settings.Default.SerialParity = (int)f.Parity;
+                Settings.Default.IPAddress = f.IPAddress;
+                Settings.Default.IPPort = f.IPPort;
+                Settings.Default.ProtocolType = (int)f.ProtocolType;
+                Settings.Default.TRTAddress = f.TRTAddress;
+                Settings.Default.Save();
+                // Disconnecting and clearing _clock makes the next read, write or reset call
+                // CreateDevice, which then uses the new settings.
+                if (_clock != null)
+                {
+                    _clock.Disconnect();
+                    _clock = null;
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Builds _clock from the saved settings. ConnectionType 0 means serial, and any other
+        /// value means TCP/IP. Both connection types get the same 5000 and 1000 arguments.
+        /// </summary>
+        private void CreateDevice()
+        {
+            Connection connetion = null;
+
+            if (Settings.Default.ConnectionType == 0)
+            {
+                connetion = new SerialConnection(
+                    Settings.Default.SerialPort,
+                    Settings.Default.SerialBaudRate,
+                    (Parity)Settings.Default.SerialParity,
+                    5000, 1000);
+                // Only the serial branch calls Connect here. The TCP/IP connection is handed to
+                // Clock unconnected.
+                connetion.Connect();
+                connetion.BaudRate = Settings.Default.SerialBaudRate;
+            }
+            else
+                connetion = new TCPIPConnection(Settings.Default.IPAddress, Settings.Default.IPPort,
+                        5000, 1000);
+            // The protocol type and TRT address come from saved settings, so they must match the
+            // terminal's current values or later commands may not reach it.
+            _clock = new Clock(connetion, (ProtocolType)Settings.Default.ProtocolType,
+                    Settings.Default.TRTAddress, ProtocolType.BSI4_Binary);
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnRead_Click(object sender, EventArgs e)
+        {
+            ReadDeviceInfo();
+        }
+
+        /// <summary>
+        /// Reads every setting into both the cache fields and the controls. Write and Reset stay
+        /// disabled unless the connection test passes and the firmware check succeeds.
+        /// </summary>
+        private void ReadDeviceInfo()
+        {
+            errorList.Visible = false;
+            errorList.Items.Clear();
+            btnWrite.Enabled = false;
+            btnReset.Enabled = false;
+            deviceInfo.Text = "Reading Device Parameters ...";
+            toolStripProgressBar1.Value = 0;
+            toolStripProgressBar1.Minimum = 0;
+            // The maximum of 21 counts every PerformStep below: 12 common steps, 3 when isEOS351,
+            // 1 for standby wait, 3 when rst, then password and the final step. A model that is
+            // neither "rst" nor isEOS351 stops at 15 of 21.
+            toolStripProgressBar1.Maximum = 21;
+            toolStripProgressBar1.Step = 1;
+            toolStripProgressBar1.Visible = true;
+            // DoEvents lets the status text and progress bar repaint between blocking device
+            // calls.
+            Application.DoEvents();
+            if (_clock == null)
+                CreateDevice();
+            if (_clock.TestConnection())
+            {
+                string firmwareVer = _clock.GetFirmwareVersion();
+                _deviceFirmwareVer = 0;
+                if (!string.IsNullOrEmpty(firmwareVer))
+                {
+                    //v2.7 is min
+                    float.TryParse(firmwareVer.Substring(3, firmwareVer.Length - 3).Trim(), out _deviceFirmwareVer);
+                }
+
+                // An empty or unparsable version leaves 0 here, so it is rejected the same way as
+                // an old firmware version.
+                if (_deviceFirmwareVer < 2.7)
+                {
+                    MessageBox.Show("Minimum supported version is 2.7");
+                    deviceInfo.Text = "Device Model : " + _clock.GetModel() + "  Firmware Version :" + firmwareVer;
+                    toolStripProgressBar1.Visible = false;
+                    return;
+                }
+
+                string model = _clock.GetModel();
+                // Model flags: any case of "rst" turns on the restaurant controls, and "+" or
+                // "VMS" turns on the identify, verify and free-scan controls.
+                bool rst = model.ToLower().IndexOf("rst") >= 0;
+                bool isEOS351 = model.IndexOf("+") >= 0 || model.IndexOf("VMS") >= 0;
+
+                btnWrite.Enabled = true;
+                btnReset.Enabled = true;
+
+                toolStripProgressBar1.PerformStep();  Application.DoEvents();
+
+                _deviceBaudRate = _clock.GetBaudRate();
+                // IndexOf returns -1 for a rate not in the list, and setting SelectedIndex to -1
+                // clears the selection.
+                baudRate.SelectedIndex = baudRate.Items.IndexOf(_deviceBaudRate.ToString());
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                _deviceProtocolType = _clock.GetProtocolType();
+                // Matches the enum name against the combo text, so the item strings must equal the
+                // ProtocolType names.
+                protocolType.SelectedIndex = protocolType.Items.IndexOf(_deviceProtocolType.ToString());
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                _deviceTRT = _clock.GetTRT();
+                trt.Text = _deviceTRT.ToString();
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+
+                _deviceLanguage = _clock.GetLanguage();
+                language.SelectedIndex = language.Items.IndexOf(_deviceLanguage);
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                _deviceCalendarType = _clock.GetCalendarType();
+                // The enum value is used directly as the index, so the calendarType item order
+                // must follow DateType. The same applies to pcCheckType and IdFormat below.
+                calendarType.SelectedIndex = (int)_deviceCalendarType;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                _deviceDayLightSaving = _clock.GetDayLightSaving();
+                // Across all Enable/Disable combos, index 0 is Enable (true) and index 1 is
+                // Disable (false).
+                dayLightSaving.SelectedIndex = _deviceDayLightSaving ? 0 : 1;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+
+                // Restaurant models report repeat check as on/off, shown in a combo. Other models
+                // report a number, shown in a text box. Visibility chooses which path
+                // btnWrite_Click takes.
+                if (rst)
+                {
+                    _deviceReapetCheck = _clock.GetReapetCheckRestaurant() ? 0 : 1;
+                    reapetCheckRestaurant.SelectedIndex = _deviceReapetCheck;
+                }
+                else
+                {
+                    _deviceReapetCheck = _clock.GetReapetCheck();
+                    reapetCheck.Text = _deviceReapetCheck.ToString();
+                }
+                reapetCheckRestaurant.Visible = rst;
+                reapetCheck.Visible = !rst;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                _deviceValidityCheck = _clock.GetValidityCheck();
+                validityCheck.SelectedIndex = _deviceValidityCheck ? 0 : 1;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+
+                _devicePCCheck = _clock.GetPCCheckState();
+                pcCheck.SelectedIndex = _devicePCCheck ? 0 : 1;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                _devicePCCheckType = _clock.GetPCCheckType();
+                pcCheckType.SelectedIndex = (int)_devicePCCheckType;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+
+                __deviceClockIdFormat = _clock.GetIdFromat();
+                IdFormat.SelectedIndex = (int)__deviceClockIdFormat;
+                toolStripProgressBar1.PerformStep();
+                Application.DoEvents();
+
+                // On models without these settings, the cache fields and controls keep whatever
+                // they held before.
+                if (isEOS351)
+                {
+                    _deviceIndentifyState = _clock.GetIndentifyState();
+                    identifyState.SelectedIndex = _deviceIndentifyState ? 0 : 1;
+                    toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                    _deviceVerifyState = _clock.GetVerifyState();
+                    verifyState.SelectedIndex = _deviceVerifyState ? 0 : 1;
+                    toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                    _deviceFreeScanState = _clock.GetFreeScanState();
+                    freeScanState.SelectedIndex = _deviceFreeScanState ? 0 : 1;
+                    toolStripProgressBar1.PerformStep(); Application.DoEvents();
+                }
+
+                identifyState.Enabled = isEOS351;
+                identifyStateLabel.Enabled = isEOS351;
+                verifyState.Enabled = isEOS351;
+                verifyStateLabel.Enabled = isEOS351;
+
+
+                // Free scan can only be edited when the model supports it and identify is enabled.
+                // identifyState_SelectedIndexChanged keeps this rule while the user edits.
+                freeScanState.Enabled = isEOS351 && identifyState.SelectedIndex == 0;
+                freeScanStateLabel.Enabled = freeScanState.Enabled;
+
+
+                _deviceStandbyWait = _clock.GetStandbyWait();
+                standbyWait.Text = _deviceStandbyWait.ToString();
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                if (rst)
+                {
+                    
+                    _devicePrintReceipt = _clock.GetPrintReceipt();
+                    printReceipt.SelectedIndex = _devicePrintReceipt ? 0 : 1;
+                    toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                    _deviceReserveState = _clock.GetReserveState();
+                    reserveState.SelectedIndex = _deviceReserveState;
+                    toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+                    _devicePrint1ReceiptState = _clock.GetPrint1ReceiptState();
+                    print1ReceiptState.SelectedIndex = _devicePrint1ReceiptState;
+                    toolStripProgressBar1.PerformStep(); Application.DoEvents();
+                }
+
+                _deviceSetupPassword = _clock.GetSetupPassword();
+                setupPassword.Text = _deviceSetupPassword;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+
+
+                printReceipt.Enabled = rst;
+                printReceiptLabel.Enabled = rst;
+
+                reserveState.Enabled = rst;
+                ReserveStateLabel.Enabled = rst;
+
+                print1ReceiptState.Enabled = rst;
+                print1ReceiptStateLabel.Enabled = rst;
+
+                deviceInfo.Text = "Device Model : " + model + "  Firmware Version :" + firmwareVer;
+                toolStripProgressBar1.PerformStep(); Application.DoEvents();
+            }
+            else
+                deviceInfo.Text = "Connection Error";
+
+            toolStripProgressBar1.Visible = false;
+        }
+
+        /// <summary>
+        /// Sends only the settings that differ from the cache. Each setter is tried twice, and only
+        /// a second failure is added to errorList. The cache is updated only on success, so a
+        /// failed setting is retried on the next write.
+        /// </summary>
+        private void btnWrite_Click(object sender, EventArgs e)
+        {
+            // Keeps the status text so it can be put back after a completed write.
+            string tmp = deviceInfo.Text;
+            deviceInfo.Text = "Writing Device Parameters ...";
+            Application.DoEvents();
+            if (_clock == null)
+                CreateDevice();
+            errorList.Visible = false;
+            errorList.Items.Clear();
+            if (_clock.TestConnection())
+            {
+
+                //Language
+                string language = this.language.Items[this.language.SelectedIndex].ToString();
+                if (_deviceLanguage != language)
+                {
+                    if (_clock.SetLanguage(language))
+                        _deviceLanguage = language;
+                    else if (_clock.SetLanguage(language))
+                        _deviceLanguage = language;
+                    else
+                        errorList.Items.Add("Error in SetLanguage");
+                }
+
+                //Calendar type
+                DateType calendarType = (DateType)this.calendarType.SelectedIndex;
+                if (_deviceCalendarType != calendarType)
+                {
+                    if (_clock.SetCalendarType(calendarType))
+                        _deviceCalendarType = calendarType;
+                    else if (_clock.SetCalendarType(calendarType))
+                        _deviceCalendarType = calendarType;
+                    else
+                        errorList.Items.Add("Error in SetCalendarType");
+                }
+
+                //day light saving
+                bool dayLightSaving = this.dayLightSaving.SelectedIndex == 0;
+                if (_deviceDayLightSaving != dayLightSaving)
+                {
+                    if (_clock.SetDayLightSaving(dayLightSaving))
+                        _deviceDayLightSaving = dayLightSaving;
+                    else if (_clock.SetDayLightSaving(dayLightSaving))
+                        _deviceDayLightSaving = dayLightSaving;
+                    else
+                        errorList.Items.Add("Error in SetDayLightSaving");
+                }
+
+                //reapet check
+                int reapetCheckNumber;
+                // Follows the visibility set by ReadDeviceInfo to decide which form of repeat
+                // check to send.
+                if (reapetCheckRestaurant.Visible)
+                {
+                    reapetCheckNumber = reapetCheckRestaurant.SelectedIndex;
+                    if (_deviceReapetCheck != reapetCheckNumber)
+                    {
+                        if (_clock.SetReapetCheckRestaurant(reapetCheckNumber == 0 ? true : false))
+                            _deviceReapetCheck = reapetCheckNumber;
+                        else if (_clock.SetReapetCheckRestaurant(reapetCheckNumber == 0 ? true : false))
+                            _deviceReapetCheck = reapetCheckNumber;
+                        else
+                            errorList.Items.Add("Error in SetReapetCheckRestaurant");
+                    }
+                }
+                else
+                {
+                    // A blank or non-numeric entry becomes 1, both on screen and on the device.
+                    if (!int.TryParse(this.reapetCheck.Text, out reapetCheckNumber))
+                    {
+                        this.reapetCheck.Text = "1";
+                        reapetCheckNumber = 1;
+                    }
+                    if (_deviceReapetCheck != reapetCheckNumber)
+                    {
+                        if (_clock.SetReapetCheck(reapetCheckNumber))
+                            _deviceReapetCheck = reapetCheckNumber;
+                        else if (_clock.SetReapetCheck(reapetCheckNumber))
+                            _deviceReapetCheck = reapetCheckNumber;
+                        else
+                            errorList.Items.Add("Error in SetReapetCheck");
+                    }
+                }
+
+                //validity check
+                dayLightSaving = this.validityCheck.SelectedIndex == 0;
+                if (_deviceValidityCheck != dayLightSaving)
+                {
+                    if (_clock.SetValidityCheck(dayLightSaving))
+                        _deviceValidityCheck = dayLightSaving;
+                    else if (_clock.SetValidityCheck(dayLightSaving))
+                        _deviceValidityCheck = dayLightSaving;
+                    else
+                        errorList.Items.Add("Error in SetValidityCheck");
+                }
+
+                //PC check
+                dayLightSaving = this.pcCheck.SelectedIndex == 0;
+                if (_devicePCCheck != dayLightSaving)
+                {
+                    if (_clock.SetPCCheckState(dayLightSaving))
+                        _devicePCCheck = dayLightSaving;
+                    else if (_clock.SetPCCheckState(dayLightSaving))
+                        _devicePCCheck = dayLightSaving;
+                    else
+                        errorList.Items.Add("Error in SetPCCheck");
+                }
+
+                //PC check type
+                PCCheckType pcCheckType = (PCCheckType)this.pcCheckType.SelectedIndex;
+                if (_devicePCCheckType != pcCheckType)
+                {
+                    if (_clock.SetPCCheckType(pcCheckType))
+                        _devicePCCheckType = pcCheckType;
+                    else if (_clock.SetPCCheckType(pcCheckType))
+                        _devicePCCheckType = pcCheckType;
+                    else
+                        errorList.Items.Add("Error in SetPCCheckType");
+                }
+
+
+                ClockIdFormat IdFormat = (ClockIdFormat)this.IdFormat.SelectedIndex;
+                if (__deviceClockIdFormat != IdFormat)
+                {
+                    if (_clock.SetIdFromat(IdFormat))
+                        __deviceClockIdFormat = IdFormat;
+                    else if (_clock.SetIdFromat(IdFormat))
+                        __deviceClockIdFormat = IdFormat;
+                    else
+                        errorList.Items.Add("Error in SetIdFromat");
+                }
+
+                //Setup password
+                language = this.setupPassword.Text;
+                if (_deviceSetupPassword != language)
+                {
+                    if (_clock.SetSetupPassword(language))
+                        _deviceSetupPassword = language;
+                    else if (_clock.SetSetupPassword(language))
+                        _deviceSetupPassword = language;
+                    else
+                        errorList.Items.Add("Error in SetSetupPassword");
+                }
+
+                //Indentify state
+                dayLightSaving = this.identifyState.SelectedIndex == 0;
+                if (_deviceIndentifyState != dayLightSaving)
+                {
+                    if (_clock.SetIndentifyState(dayLightSaving))
+                        _deviceIndentifyState = dayLightSaving;
+                    else if (_clock.SetIndentifyState(dayLightSaving))
+                        _deviceIndentifyState = dayLightSaving;
+                    else
+                        errorList.Items.Add("Error in SetIndentifyState");
+                }
+
+                //Verify state
+                dayLightSaving = this.verifyState.SelectedIndex == 0;
+                if (_deviceVerifyState != dayLightSaving)
+                {
+                    if (_clock.SetVerifyState(dayLightSaving))
+                        _deviceVerifyState = dayLightSaving;
+                    else if (_clock.SetVerifyState(dayLightSaving))
+                        _deviceVerifyState = dayLightSaving;
+                    else
+                        errorList.Items.Add("Error in SetVerifyState");
+                }
+
+                //Free scan state
+                if (freeScanState.Enabled)
+                {
+                    dayLightSaving = this.freeScanState.SelectedIndex == 0;
+                    if (_deviceFreeScanState != dayLightSaving)
+                    {
+                        if (_clock.SetFreeScanState(dayLightSaving))
+                            _deviceFreeScanState = dayLightSaving;
+                        else if (_clock.SetFreeScanState(dayLightSaving))
+                            _deviceFreeScanState = dayLightSaving;
+                        else
+                            errorList.Items.Add("Error in SetFreeScanState");
+                    }
+                }
+
+                //StandbyWaite
+                if (!int.TryParse(this.standbyWait.Text, out reapetCheckNumber))
+                {
+                    this.standbyWait.Text = "1";
+                    reapetCheckNumber = 1;
+                }
+                if (_deviceStandbyWait != reapetCheckNumber)
+                {
+                    if (_clock.SetStandbyWait(reapetCheckNumber))
+                        _deviceStandbyWait = reapetCheckNumber;
+                    else if (_clock.SetStandbyWait(reapetCheckNumber))
+                        _deviceStandbyWait = reapetCheckNumber;
+                    else
+                        errorList.Items.Add("Error in SetStandbyWait");
+                }
+
+
+                //Reserve state
+                if (reserveState.Enabled)
+                {
+                    // Here index 1 (Reserve) maps to true. The cache stores the index, not the
+                    // bool.
+                    dayLightSaving = this.reserveState.SelectedIndex == 1;
+                    if (_deviceReserveState != reserveState.SelectedIndex)
+                    {
+                        if (_clock.SetReserveState(dayLightSaving))
+                            _deviceReserveState = reserveState.SelectedIndex;
+                        else if (_clock.SetReserveState(dayLightSaving))
+                            _deviceReserveState = reserveState.SelectedIndex;
+                        else
+                            errorList.Items.Add("Error in SetReserveState");
+                    }
+                }
+
+                //PrintReceipt
+                dayLightSaving = this.printReceipt.SelectedIndex == 0;
+                if (_devicePrintReceipt != dayLightSaving)
+                {
+                    if (_clock.SetPrintReceipt(dayLightSaving))
+                        _devicePrintReceipt = dayLightSaving;
+                    else if (_clock.SetPrintReceipt(dayLightSaving))
+                        _devicePrintReceipt = dayLightSaving;
+                    else
+                        errorList.Items.Add("Error in SetPrintReceipt");
+                }
+
+
+                //Print1ReceiptState
+                if (print1ReceiptState.Enabled)
+                {
+                    // Index 0 ("Print 1") maps to true, and the cache stores the index.
+                    dayLightSaving = this.print1ReceiptState.SelectedIndex == 0;
+                    if (_devicePrint1ReceiptState != print1ReceiptState.SelectedIndex)
+                    {
+                        if (_clock.SetPrint1ReceiptState(dayLightSaving))
+                            _devicePrint1ReceiptState = print1ReceiptState.SelectedIndex;
+                        else if (_clock.SetPrint1ReceiptState(dayLightSaving))
+                            _devicePrint1ReceiptState = print1ReceiptState.SelectedIndex;
+                        else
+                            errorList.Items.Add("Error in SetPrint1ReceiptState");
+                    }
+                }
+
+                //TRT Number
+                if (!int.TryParse(this.trt.Text, out reapetCheckNumber))
+                {
+                    this.trt.Text = "1";
+                    reapetCheckNumber = 1;
+                }
+                // TRT, protocol and baud rate are sent last. After each one succeeds, later
+                // commands and future connections must use the new value.
+                if (_deviceTRT != reapetCheckNumber)
+                {
+                    if (_clock.SetTRT(reapetCheckNumber))
+                    {
+                        _deviceTRT = reapetCheckNumber;
+                        // Updating the clock's address and the saved settings means later commands
+                        // and later connections use the new TRT.
+                        _clock.TRTAdress = _deviceTRT;
+                        Settings.Default.TRTAddress = _deviceTRT;
+                        Settings.Default.Save();
+                    }
+                    else if (_clock.SetTRT(reapetCheckNumber))
+                    {
+                        _deviceTRT = reapetCheckNumber;
+                        _clock.TRTAdress = _deviceTRT;
+                        Settings.Default.TRTAddress = _deviceTRT;
+                        Settings.Default.Save();
+                    }
+                    else
+                        errorList.Items.Add("Error in SetTRT");
+                }
+
+
+                //Protocol Type
+                ProtocolType protocolType = (ProtocolType)this.protocolType.SelectedIndex;
+                if (_deviceProtocolType != protocolType)
+                {
+                    if (_clock.SetProtocolType(protocolType))
+                    {
+                        _deviceProtocolType = protocolType;
+                        // Saved so the next CreateDevice uses the protocol the terminal now
+                        // expects.
+                        Settings.Default.ProtocolType = (int)_deviceProtocolType;
+                        Settings.Default.Save();
+                    }
+                    else if (_clock.SetProtocolType(protocolType))
+                    {
+                        _deviceProtocolType = protocolType;
+                        Settings.Default.ProtocolType = (int)_deviceProtocolType;
+                        Settings.Default.Save();
+                    }
+                    else
+                        errorList.Items.Add("Error in SetProtocolType");
+                }
+
+                //Baud rate
+                if (!int.TryParse(baudRate.Items[baudRate.SelectedIndex].ToString(), out reapetCheckNumber))
+                {
+                    baudRate.SelectedIndex = 2;
+                    reapetCheckNumber = 2;
+                }
+                if (_deviceBaudRate != reapetCheckNumber)
+                {
+                    if (_clock.SetBaudRate(reapetCheckNumber))
+                    {
+                        _deviceBaudRate = reapetCheckNumber;
+                        // Saved so the next serial connection opens at the rate the terminal was
+                        // just set to.
+                        Settings.Default.SerialBaudRate = _deviceBaudRate;
+                        Settings.Default.Save();
+                    }
+                    else if (_clock.SetBaudRate(reapetCheckNumber))
+                    {
+                        _deviceBaudRate = reapetCheckNumber;
+                        Settings.Default.SerialBaudRate = _deviceBaudRate;
+                        Settings.Default.Save();
+                    }
+                    else
+                        errorList.Items.Add("Error in SetBaudRate");
+                }
+
+
+                // Errors from the individual settings are shown in errorList, which becomes
+                // visible below.
+                if (errorList.Items.Count == 0)
+                    MessageBox.Show("Operation Completed Successfully", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                else
+                    MessageBox.Show("Operation Failed", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                deviceInfo.Text = tmp;
+            }
+            else
+                deviceInfo.Text = "Connection Error";
+
+            errorList.Visible = errorList.Items.Count > 0;
+        }
+
+        private void updateToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FrmUpgrade f = new FrmUpgrade();
+            // This is 0 until a successful read has parsed a firmware version.
+            f.DeviceFirmwareVer = _deviceFirmwareVer;
+            f.ShowDialog();
+        }
+
+        /// <summary>
+        /// Sends a reset without calling TestConnection first, and creates the device if needed.
+        /// </summary>
+        private void btnReset_Click(object sender, EventArgs e)
+        {
+            if (_clock == null)
+                CreateDevice();
+            _clock.Reset();
+        }
+
+        /// <summary>
+        /// Keeps free scan tied to identify state while the user edits. It does not recheck the
+        /// model, unlike ReadDeviceInfo.
+        /// </summary>
+        private void identifyState_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            freeScanState.Enabled = identifyState.SelectedIndex == 0;
+            freeScanStateLabel.Enabled = freeScanState.Enabled;
+        }
+    }
+}
