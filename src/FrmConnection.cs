@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
+using System.Text.RegularExpressions;
 using EosClocks;
 
 namespace GaldaDex
@@ -38,21 +39,21 @@ namespace GaldaDex
     }
     
     /// <summary>
-    /// Port names are read as "COM" plus a number, so "COM12" gives 12, and any other form makes
-    /// Convert throw. The getter returns 0 with nothing selected. The setter leaves the selection
-    /// unchanged when no port matches.
+    /// A port's number is read from the digits at the end of its name, so "COM12" and "/dev/ttyS12"
+    /// give 12, and a name without them makes Convert throw. The getter returns 0 with nothing
+    /// selected. The setter leaves the selection unchanged when no port matches.
     /// </summary>
     public int SerialPort
     {
       get
       {
-        return ((serialPorts.SelectedIndex != -1) ? Convert.ToInt32(serialPorts.Items[serialPorts.SelectedIndex].ToString().Remove(0, 3)) : 0);
+        return ((serialPorts.SelectedIndex != -1) ? PortNumber(serialPorts.Items[serialPorts.SelectedIndex].ToString()) : 0);
       }
       set
       {
         for (int i = 0; i < serialPorts.Items.Count; i++)
         {
-          int tmp = Convert.ToInt32(serialPorts.Items[i].ToString().Remove(0, 3));
+          int tmp = PortNumber(serialPorts.Items[i].ToString());
           if (tmp == value)
           {
             serialPorts.SelectedIndex = i;
@@ -60,6 +61,11 @@ namespace GaldaDex
           }
         }
       }
+    }
+
+    private static int PortNumber(string portName)
+    {
+      return Convert.ToInt32(Regex.Match(portName, @"\d+$").Value);
     }
 
     /// <summary>

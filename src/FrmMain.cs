@@ -97,10 +97,22 @@ namespace GaldaDex
 
 
         /// <summary>
-        /// Builds _clock from the saved settings. ConnectionType 0 means serial, and any other
-        /// value means TCP/IP. Both connection types get the same 5000 and 1000 arguments.
+        /// Builds _clock from the saved settings.
         /// </summary>
         private void CreateDevice()
+        {
+            // The protocol type and TRT address come from saved settings, so they must match the
+            // terminal's current values or later commands may not reach it.
+            _clock = new Clock(CreateConnection(), (ProtocolType)Settings.Default.ProtocolType,
+                    Settings.Default.TRTAddress, ProtocolType.BSI4_Binary);
+        }
+
+        /// <summary>
+        /// Opens the connection of the saved settings, for the clock and for FrmUpgrade.
+        /// ConnectionType 0 means serial, and any other value means TCP/IP. Both connection types
+        /// get the same 5000 and 1000 arguments.
+        /// </summary>
+        internal static Connection CreateConnection()
         {
             Connection connetion = null;
 
@@ -119,10 +131,7 @@ namespace GaldaDex
             else
                 connetion = new TCPIPConnection(Settings.Default.IPAddress, Settings.Default.IPPort,
                         5000, 1000);
-            // The protocol type and TRT address come from saved settings, so they must match the
-            // terminal's current values or later commands may not reach it.
-            _clock = new Clock(connetion, (ProtocolType)Settings.Default.ProtocolType,
-                    Settings.Default.TRTAddress, ProtocolType.BSI4_Binary);
+            return connetion;
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
