@@ -34,10 +34,18 @@ namespace GaldaDex.Tests
         {
           _error = _error ?? e;
         }
+        finally
+        {
+          // Forms left open would be found by the next test's OnDialog.
+          foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            form.Dispose();
+        }
       });
       thread.SetApartmentState(ApartmentState.STA);
       thread.Start();
-      thread.Join();
+      if (!thread.Join(TimeSpan.FromMinutes(2)))
+        throw new TimeoutException("The forms did not finish: " +
+            string.Join(", ", Application.OpenForms.Cast<Form>().Select(form => form.GetType().Name)));
       if (_error != null)
         ExceptionDispatchInfo.Capture(_error).Throw();
     }
