@@ -279,10 +279,14 @@ namespace GaldaDex
           while (true)
           {
             line = tr.ReadLine();
-            // An empty line or the end of the stream returns at once, before the final flush after
-            // the loop.
+            // An empty line or the end of the stream ends the records as the end record does, so the
+            // last packet is still added; before any record it returns the empty list.
             if (string.IsNullOrEmpty(line))
-              return hexData;
+            {
+              if (oldOffset == -1)
+                return hexData;
+              line = ":00000001FF";
+            }
 
             if (line == ":00000001FF")
               break;

@@ -239,6 +239,7 @@ namespace GaldaDex
         lblResult.Text = clock.GetModel() + " " + clock.GetFirmwareVersion() + Environment.NewLine + clock.GetDateTime().ToString("yyyy/MM/dd HH:mm");
       else
         lblResult.Text = "Connection Error";
+      clock.Disconnect();
     }
 
     private void btnShowActiveNetworkModules_Click(object sender, EventArgs e)
@@ -247,6 +248,7 @@ namespace GaldaDex
       // The address changes only when the dialog closes with OK.
       if (frm.ShowDialog() == DialogResult.OK)
         ipAddress.IP = frm.GetSelectedIPAddress();
+      frm.Dispose();
     }
 
     #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
 using EosClocks;
@@ -86,13 +87,16 @@ namespace GaldaDex
                 Settings.Default.TRTAddress = f.TRTAddress;
                 Settings.Default.Save();
                 // Disconnecting and clearing _clock makes the next read, write or reset call
-                // CreateDevice, which then uses the new settings.
+                // CreateDevice, which then uses the new settings. Write waits for a read, as the
+                // cached values belong to the terminal read before.
                 if (_clock != null)
                 {
                     _clock.Disconnect();
                     _clock = null;
                 }
+                btnWrite.Enabled = false;
             }
+            f.Dispose();
         }
 
 
@@ -175,7 +179,7 @@ namespace GaldaDex
                 if (!string.IsNullOrEmpty(firmwareVer))
                 {
                     //v2.7 is min
-                    float.TryParse(firmwareVer.Substring(3, firmwareVer.Length - 3).Trim(), out _deviceFirmwareVer);
+                    float.TryParse(firmwareVer.Substring(3, firmwareVer.Length - 3).Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out _deviceFirmwareVer);
                 }
 
                 // An empty or unparsable version leaves 0 here, so it is rejected the same way as
@@ -360,7 +364,8 @@ namespace GaldaDex
             {
 
                 //Language
-                string language = this.language.Items[this.language.SelectedIndex].ToString();
+                // A language missing from the list leaves the terminal's own.
+                string language = this.language.SelectedIndex == -1 ? _deviceLanguage : this.language.Items[this.language.SelectedIndex].ToString();
                 if (_deviceLanguage != language)
                 {
                     if (_clock.SetLanguage(language))
@@ -647,7 +652,10 @@ namespace GaldaDex
                 }
 
                 //Baud rate
-                if (!int.TryParse(baudRate.Items[baudRate.SelectedIndex].ToString(), out reapetCheckNumber))
+                // A rate missing from the list leaves the terminal's own.
+                if (baudRate.SelectedIndex == -1)
+                    reapetCheckNumber = _deviceBaudRate;
+                else if (!int.TryParse(baudRate.Items[baudRate.SelectedIndex].ToString(), out reapetCheckNumber))
                 {
                     baudRate.SelectedIndex = 2;
                     reapetCheckNumber = 2;
@@ -693,6 +701,7 @@ namespace GaldaDex
             // This is 0 until a successful read has parsed a firmware version.
             f.DeviceFirmwareVer = _deviceFirmwareVer;
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>

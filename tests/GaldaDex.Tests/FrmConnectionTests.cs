@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EOS.Components;
@@ -48,6 +50,16 @@ namespace GaldaDex.Tests
       });
     }
 
+    /// <summary>
+    /// This machine's TCP connections to the port that are still established.
+    /// </summary>
+    private static int OpenConnections(int port)
+    {
+      return File.ReadAllLines("/proc/net/tcp").Skip(1)
+        .Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+        .Count(fields => fields[2].EndsWith(":" + port.ToString("X4")) && fields[3] == "01");
+    }
+
     [Fact]
     public void TestConnectionOverTcpShowsModelFirmwareAndDate()
     {
@@ -56,6 +68,7 @@ namespace GaldaDex.Tests
         FrmConnection form = ShowConnection();
         Click(form, "btnTestConnection");
         Assert.Matches(@"^T100 Ver2\.9\r?\n\d{4}/\d{2}/\d{2} \d{2}:\d{2}$", Field<Label>(form, "lblResult").Text);
+        Assert.Equal(0, OpenConnections(terminal.Port));
       }));
 
       Run(() =>

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using EOS.Components;
 using GaldaDex.Properties;
@@ -96,6 +98,8 @@ namespace GaldaDex.Tests
         terminal.Settings["SetupPassword"] = "777";
         Run(() =>
         {
+          // A decimal comma must not turn the firmware version away.
+          Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
           FrmMain form = ShowMain();
           Click(form, "btnRead");
 
@@ -213,6 +217,31 @@ namespace GaldaDex.Tests
           Assert.Equal("7", Field<NumericTextBox>(form, "trt").Text);
           Assert.Equal("RS232", Field<ComboBox>(form, "protocolType").Text);
         });
+      });
+    }
+
+    [Fact]
+    public void WriteLeavesABaudRateAndLanguageThatTheListsLack()
+    {
+      WithTerminal(terminal =>
+      {
+        terminal.Settings["BaudRate"] = "1200";
+        terminal.Settings["Language"] = "TURKISH";
+        Run(() =>
+        {
+          FrmMain form = ShowMain();
+          Click(form, "btnRead");
+          Assert.Equal(-1, Field<ComboBox>(form, "baudRate").SelectedIndex);
+
+          Field<NumericTextBox>(form, "standbyWait").Text = "20";
+          OnDialog("MessageBoxForm", box => box.Close());
+          Click(form, "btnWrite");
+          Assert.False(Field<ListBox>(form, "errorList").Visible);
+        });
+
+        Assert.Equal("20", terminal.Settings["StandbyWait"]);
+        Assert.Equal("1200", terminal.Settings["BaudRate"]);
+        Assert.Equal("TURKISH", terminal.Settings["Language"]);
       });
     }
 

@@ -96,6 +96,12 @@ namespace GaldaDex.Tests
       List<string> packets = new AT89C51(null).ParsIntelHexFile(fileName, 32);
 
       Assert.Equal(new[] { Record(0x0000, Bytes(32, 0)), Record(0x0020, Bytes(16, 32)), ":0401000001020304F1", ":00000001FF" }, packets);
+
+      // A file that ends without the end record keeps its last packet; an empty one gives nothing.
+      File.WriteAllLines(fileName, new[] { Record(0x0000, 1, 2), Record(0x0100, 3, 4) });
+      Assert.Equal(new[] { Record(0x0000, 1, 2), Record(0x0100, 3, 4), ":00000001FF" }, new AT89C51(null).ParsIntelHexFile(fileName, 32));
+      File.WriteAllText(fileName, "");
+      Assert.Empty(new AT89C51(null).ParsIntelHexFile(fileName, 32));
     }
 
     /// <summary>
