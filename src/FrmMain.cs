@@ -29,10 +29,7 @@ namespace GaldaDex
         private bool _deviceValidityCheck;
         private bool _devicePCCheck;
         private PCCheckType _devicePCCheckType;
-        /// <summary>
-        /// Has a doubled underscore, unlike the other cached fields.
-        /// </summary>
-        private ClockIdFormat __deviceClockIdFormat;
+        private ClockIdFormat _deviceClockIdFormat;
         private string _deviceSetupPassword;
         private bool _deviceIndentifyState;
         private bool _deviceVerifyState;
@@ -50,7 +47,6 @@ namespace GaldaDex
 
 
         public FrmMain()
-            :base()
         {
             InitializeComponent();
         }
@@ -268,8 +264,8 @@ namespace GaldaDex
                 toolStripProgressBar1.PerformStep(); Application.DoEvents();
 
 
-                __deviceClockIdFormat = _clock.GetIdFromat();
-                IdFormat.SelectedIndex = (int)__deviceClockIdFormat;
+                _deviceClockIdFormat = _clock.GetIdFromat();
+                IdFormat.SelectedIndex = (int)_deviceClockIdFormat;
                 toolStripProgressBar1.PerformStep();
                 Application.DoEvents();
 
@@ -353,7 +349,7 @@ namespace GaldaDex
         private void btnWrite_Click(object sender, EventArgs e)
         {
             // Keeps the status text so it can be put back after a completed write.
-            string tmp = deviceInfo.Text;
+            string statusText = deviceInfo.Text;
             deviceInfo.Text = "Writing Device Parameters ...";
             Application.DoEvents();
             if (_clock == null)
@@ -365,13 +361,13 @@ namespace GaldaDex
 
                 //Language
                 // A language missing from the list leaves the terminal's own.
-                string language = this.language.SelectedIndex == -1 ? _deviceLanguage : this.language.Items[this.language.SelectedIndex].ToString();
-                if (_deviceLanguage != language)
+                string text = this.language.SelectedIndex == -1 ? _deviceLanguage : this.language.Items[this.language.SelectedIndex].ToString();
+                if (_deviceLanguage != text)
                 {
-                    if (_clock.SetLanguage(language))
-                        _deviceLanguage = language;
-                    else if (_clock.SetLanguage(language))
-                        _deviceLanguage = language;
+                    if (_clock.SetLanguage(text))
+                        _deviceLanguage = text;
+                    else if (_clock.SetLanguage(text))
+                        _deviceLanguage = text;
                     else
                         errorList.Items.Add("Error in SetLanguage");
                 }
@@ -389,30 +385,30 @@ namespace GaldaDex
                 }
 
                 //day light saving
-                bool dayLightSaving = this.dayLightSaving.SelectedIndex == 0;
-                if (_deviceDayLightSaving != dayLightSaving)
+                bool state = this.dayLightSaving.SelectedIndex == 0;
+                if (_deviceDayLightSaving != state)
                 {
-                    if (_clock.SetDayLightSaving(dayLightSaving))
-                        _deviceDayLightSaving = dayLightSaving;
-                    else if (_clock.SetDayLightSaving(dayLightSaving))
-                        _deviceDayLightSaving = dayLightSaving;
+                    if (_clock.SetDayLightSaving(state))
+                        _deviceDayLightSaving = state;
+                    else if (_clock.SetDayLightSaving(state))
+                        _deviceDayLightSaving = state;
                     else
                         errorList.Items.Add("Error in SetDayLightSaving");
                 }
 
                 //reapet check
-                int reapetCheckNumber;
+                int number;
                 // Follows the visibility set by ReadDeviceInfo to decide which form of repeat
                 // check to send.
                 if (reapetCheckRestaurant.Visible)
                 {
-                    reapetCheckNumber = reapetCheckRestaurant.SelectedIndex;
-                    if (_deviceReapetCheck != reapetCheckNumber)
+                    number = reapetCheckRestaurant.SelectedIndex;
+                    if (_deviceReapetCheck != number)
                     {
-                        if (_clock.SetReapetCheckRestaurant(reapetCheckNumber == 0 ? true : false))
-                            _deviceReapetCheck = reapetCheckNumber;
-                        else if (_clock.SetReapetCheckRestaurant(reapetCheckNumber == 0 ? true : false))
-                            _deviceReapetCheck = reapetCheckNumber;
+                        if (_clock.SetReapetCheckRestaurant(number == 0))
+                            _deviceReapetCheck = number;
+                        else if (_clock.SetReapetCheckRestaurant(number == 0))
+                            _deviceReapetCheck = number;
                         else
                             errorList.Items.Add("Error in SetReapetCheckRestaurant");
                     }
@@ -420,42 +416,42 @@ namespace GaldaDex
                 else
                 {
                     // A blank or non-numeric entry becomes 1, both on screen and on the device.
-                    if (!int.TryParse(this.reapetCheck.Text, out reapetCheckNumber))
+                    if (!int.TryParse(this.reapetCheck.Text, out number))
                     {
                         this.reapetCheck.Text = "1";
-                        reapetCheckNumber = 1;
+                        number = 1;
                     }
-                    if (_deviceReapetCheck != reapetCheckNumber)
+                    if (_deviceReapetCheck != number)
                     {
-                        if (_clock.SetReapetCheck(reapetCheckNumber))
-                            _deviceReapetCheck = reapetCheckNumber;
-                        else if (_clock.SetReapetCheck(reapetCheckNumber))
-                            _deviceReapetCheck = reapetCheckNumber;
+                        if (_clock.SetReapetCheck(number))
+                            _deviceReapetCheck = number;
+                        else if (_clock.SetReapetCheck(number))
+                            _deviceReapetCheck = number;
                         else
                             errorList.Items.Add("Error in SetReapetCheck");
                     }
                 }
 
                 //validity check
-                dayLightSaving = this.validityCheck.SelectedIndex == 0;
-                if (_deviceValidityCheck != dayLightSaving)
+                state = this.validityCheck.SelectedIndex == 0;
+                if (_deviceValidityCheck != state)
                 {
-                    if (_clock.SetValidityCheck(dayLightSaving))
-                        _deviceValidityCheck = dayLightSaving;
-                    else if (_clock.SetValidityCheck(dayLightSaving))
-                        _deviceValidityCheck = dayLightSaving;
+                    if (_clock.SetValidityCheck(state))
+                        _deviceValidityCheck = state;
+                    else if (_clock.SetValidityCheck(state))
+                        _deviceValidityCheck = state;
                     else
                         errorList.Items.Add("Error in SetValidityCheck");
                 }
 
                 //PC check
-                dayLightSaving = this.pcCheck.SelectedIndex == 0;
-                if (_devicePCCheck != dayLightSaving)
+                state = this.pcCheck.SelectedIndex == 0;
+                if (_devicePCCheck != state)
                 {
-                    if (_clock.SetPCCheckState(dayLightSaving))
-                        _devicePCCheck = dayLightSaving;
-                    else if (_clock.SetPCCheckState(dayLightSaving))
-                        _devicePCCheck = dayLightSaving;
+                    if (_clock.SetPCCheckState(state))
+                        _devicePCCheck = state;
+                    else if (_clock.SetPCCheckState(state))
+                        _devicePCCheck = state;
                     else
                         errorList.Items.Add("Error in SetPCCheck");
                 }
@@ -473,49 +469,49 @@ namespace GaldaDex
                 }
 
 
-                ClockIdFormat IdFormat = (ClockIdFormat)this.IdFormat.SelectedIndex;
-                if (__deviceClockIdFormat != IdFormat)
+                ClockIdFormat idFormat = (ClockIdFormat)this.IdFormat.SelectedIndex;
+                if (_deviceClockIdFormat != idFormat)
                 {
-                    if (_clock.SetIdFromat(IdFormat))
-                        __deviceClockIdFormat = IdFormat;
-                    else if (_clock.SetIdFromat(IdFormat))
-                        __deviceClockIdFormat = IdFormat;
+                    if (_clock.SetIdFromat(idFormat))
+                        _deviceClockIdFormat = idFormat;
+                    else if (_clock.SetIdFromat(idFormat))
+                        _deviceClockIdFormat = idFormat;
                     else
                         errorList.Items.Add("Error in SetIdFromat");
                 }
 
                 //Setup password
-                language = this.setupPassword.Text;
-                if (_deviceSetupPassword != language)
+                text = this.setupPassword.Text;
+                if (_deviceSetupPassword != text)
                 {
-                    if (_clock.SetSetupPassword(language))
-                        _deviceSetupPassword = language;
-                    else if (_clock.SetSetupPassword(language))
-                        _deviceSetupPassword = language;
+                    if (_clock.SetSetupPassword(text))
+                        _deviceSetupPassword = text;
+                    else if (_clock.SetSetupPassword(text))
+                        _deviceSetupPassword = text;
                     else
                         errorList.Items.Add("Error in SetSetupPassword");
                 }
 
                 //Indentify state
-                dayLightSaving = this.identifyState.SelectedIndex == 0;
-                if (_deviceIndentifyState != dayLightSaving)
+                state = this.identifyState.SelectedIndex == 0;
+                if (_deviceIndentifyState != state)
                 {
-                    if (_clock.SetIndentifyState(dayLightSaving))
-                        _deviceIndentifyState = dayLightSaving;
-                    else if (_clock.SetIndentifyState(dayLightSaving))
-                        _deviceIndentifyState = dayLightSaving;
+                    if (_clock.SetIndentifyState(state))
+                        _deviceIndentifyState = state;
+                    else if (_clock.SetIndentifyState(state))
+                        _deviceIndentifyState = state;
                     else
                         errorList.Items.Add("Error in SetIndentifyState");
                 }
 
                 //Verify state
-                dayLightSaving = this.verifyState.SelectedIndex == 0;
-                if (_deviceVerifyState != dayLightSaving)
+                state = this.verifyState.SelectedIndex == 0;
+                if (_deviceVerifyState != state)
                 {
-                    if (_clock.SetVerifyState(dayLightSaving))
-                        _deviceVerifyState = dayLightSaving;
-                    else if (_clock.SetVerifyState(dayLightSaving))
-                        _deviceVerifyState = dayLightSaving;
+                    if (_clock.SetVerifyState(state))
+                        _deviceVerifyState = state;
+                    else if (_clock.SetVerifyState(state))
+                        _deviceVerifyState = state;
                     else
                         errorList.Items.Add("Error in SetVerifyState");
                 }
@@ -523,30 +519,30 @@ namespace GaldaDex
                 //Free scan state
                 if (freeScanState.Enabled)
                 {
-                    dayLightSaving = this.freeScanState.SelectedIndex == 0;
-                    if (_deviceFreeScanState != dayLightSaving)
+                    state = this.freeScanState.SelectedIndex == 0;
+                    if (_deviceFreeScanState != state)
                     {
-                        if (_clock.SetFreeScanState(dayLightSaving))
-                            _deviceFreeScanState = dayLightSaving;
-                        else if (_clock.SetFreeScanState(dayLightSaving))
-                            _deviceFreeScanState = dayLightSaving;
+                        if (_clock.SetFreeScanState(state))
+                            _deviceFreeScanState = state;
+                        else if (_clock.SetFreeScanState(state))
+                            _deviceFreeScanState = state;
                         else
                             errorList.Items.Add("Error in SetFreeScanState");
                     }
                 }
 
                 //StandbyWaite
-                if (!int.TryParse(this.standbyWait.Text, out reapetCheckNumber))
+                if (!int.TryParse(this.standbyWait.Text, out number))
                 {
                     this.standbyWait.Text = "1";
-                    reapetCheckNumber = 1;
+                    number = 1;
                 }
-                if (_deviceStandbyWait != reapetCheckNumber)
+                if (_deviceStandbyWait != number)
                 {
-                    if (_clock.SetStandbyWait(reapetCheckNumber))
-                        _deviceStandbyWait = reapetCheckNumber;
-                    else if (_clock.SetStandbyWait(reapetCheckNumber))
-                        _deviceStandbyWait = reapetCheckNumber;
+                    if (_clock.SetStandbyWait(number))
+                        _deviceStandbyWait = number;
+                    else if (_clock.SetStandbyWait(number))
+                        _deviceStandbyWait = number;
                     else
                         errorList.Items.Add("Error in SetStandbyWait");
                 }
@@ -557,12 +553,12 @@ namespace GaldaDex
                 {
                     // Here index 1 (Reserve) maps to true. The cache stores the index, not the
                     // bool.
-                    dayLightSaving = this.reserveState.SelectedIndex == 1;
+                    state = this.reserveState.SelectedIndex == 1;
                     if (_deviceReserveState != reserveState.SelectedIndex)
                     {
-                        if (_clock.SetReserveState(dayLightSaving))
+                        if (_clock.SetReserveState(state))
                             _deviceReserveState = reserveState.SelectedIndex;
-                        else if (_clock.SetReserveState(dayLightSaving))
+                        else if (_clock.SetReserveState(state))
                             _deviceReserveState = reserveState.SelectedIndex;
                         else
                             errorList.Items.Add("Error in SetReserveState");
@@ -570,13 +566,13 @@ namespace GaldaDex
                 }
 
                 //PrintReceipt
-                dayLightSaving = this.printReceipt.SelectedIndex == 0;
-                if (_devicePrintReceipt != dayLightSaving)
+                state = this.printReceipt.SelectedIndex == 0;
+                if (_devicePrintReceipt != state)
                 {
-                    if (_clock.SetPrintReceipt(dayLightSaving))
-                        _devicePrintReceipt = dayLightSaving;
-                    else if (_clock.SetPrintReceipt(dayLightSaving))
-                        _devicePrintReceipt = dayLightSaving;
+                    if (_clock.SetPrintReceipt(state))
+                        _devicePrintReceipt = state;
+                    else if (_clock.SetPrintReceipt(state))
+                        _devicePrintReceipt = state;
                     else
                         errorList.Items.Add("Error in SetPrintReceipt");
                 }
@@ -586,12 +582,12 @@ namespace GaldaDex
                 if (print1ReceiptState.Enabled)
                 {
                     // Index 0 ("Print 1") maps to true, and the cache stores the index.
-                    dayLightSaving = this.print1ReceiptState.SelectedIndex == 0;
+                    state = this.print1ReceiptState.SelectedIndex == 0;
                     if (_devicePrint1ReceiptState != print1ReceiptState.SelectedIndex)
                     {
-                        if (_clock.SetPrint1ReceiptState(dayLightSaving))
+                        if (_clock.SetPrint1ReceiptState(state))
                             _devicePrint1ReceiptState = print1ReceiptState.SelectedIndex;
-                        else if (_clock.SetPrint1ReceiptState(dayLightSaving))
+                        else if (_clock.SetPrint1ReceiptState(state))
                             _devicePrint1ReceiptState = print1ReceiptState.SelectedIndex;
                         else
                             errorList.Items.Add("Error in SetPrint1ReceiptState");
@@ -599,27 +595,27 @@ namespace GaldaDex
                 }
 
                 //TRT Number
-                if (!int.TryParse(this.trt.Text, out reapetCheckNumber))
+                if (!int.TryParse(this.trt.Text, out number))
                 {
                     this.trt.Text = "1";
-                    reapetCheckNumber = 1;
+                    number = 1;
                 }
                 // TRT, protocol and baud rate are sent last. After each one succeeds, later
                 // commands and future connections must use the new value.
-                if (_deviceTRT != reapetCheckNumber)
+                if (_deviceTRT != number)
                 {
-                    if (_clock.SetTRT(reapetCheckNumber))
+                    if (_clock.SetTRT(number))
                     {
-                        _deviceTRT = reapetCheckNumber;
+                        _deviceTRT = number;
                         // Updating the clock's address and the saved settings means later commands
                         // and later connections use the new TRT.
                         _clock.TRTAdress = _deviceTRT;
                         Settings.Default.TRTAddress = _deviceTRT;
                         Settings.Default.Save();
                     }
-                    else if (_clock.SetTRT(reapetCheckNumber))
+                    else if (_clock.SetTRT(number))
                     {
-                        _deviceTRT = reapetCheckNumber;
+                        _deviceTRT = number;
                         _clock.TRTAdress = _deviceTRT;
                         Settings.Default.TRTAddress = _deviceTRT;
                         Settings.Default.Save();
@@ -654,25 +650,25 @@ namespace GaldaDex
                 //Baud rate
                 // A rate missing from the list leaves the terminal's own.
                 if (baudRate.SelectedIndex == -1)
-                    reapetCheckNumber = _deviceBaudRate;
-                else if (!int.TryParse(baudRate.Items[baudRate.SelectedIndex].ToString(), out reapetCheckNumber))
+                    number = _deviceBaudRate;
+                else if (!int.TryParse(baudRate.Items[baudRate.SelectedIndex].ToString(), out number))
                 {
                     baudRate.SelectedIndex = 2;
-                    reapetCheckNumber = 2;
+                    number = 2;
                 }
-                if (_deviceBaudRate != reapetCheckNumber)
+                if (_deviceBaudRate != number)
                 {
-                    if (_clock.SetBaudRate(reapetCheckNumber))
+                    if (_clock.SetBaudRate(number))
                     {
-                        _deviceBaudRate = reapetCheckNumber;
+                        _deviceBaudRate = number;
                         // Saved so the next serial connection opens at the rate the terminal was
                         // just set to.
                         Settings.Default.SerialBaudRate = _deviceBaudRate;
                         Settings.Default.Save();
                     }
-                    else if (_clock.SetBaudRate(reapetCheckNumber))
+                    else if (_clock.SetBaudRate(number))
                     {
-                        _deviceBaudRate = reapetCheckNumber;
+                        _deviceBaudRate = number;
                         Settings.Default.SerialBaudRate = _deviceBaudRate;
                         Settings.Default.Save();
                     }
@@ -687,7 +683,7 @@ namespace GaldaDex
                     MessageBox.Show("Operation Completed Successfully", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 else
                     MessageBox.Show("Operation Failed", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                deviceInfo.Text = tmp;
+                deviceInfo.Text = statusText;
             }
             else
                 deviceInfo.Text = "Connection Error";
