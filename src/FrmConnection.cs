@@ -27,7 +27,7 @@ namespace GaldaDex
     {
       get
       {
-        return ((serial.Checked == true) ? 0 : 1);
+        return (serial.Checked ? 0 : 1);
       }
       set
       {
@@ -53,8 +53,7 @@ namespace GaldaDex
       {
         for (int i = 0; i < serialPorts.Items.Count; i++)
         {
-          int tmp = PortNumber(serialPorts.Items[i].ToString());
-          if (tmp == value)
+          if (PortNumber(serialPorts.Items[i].ToString()) == value)
           {
             serialPorts.SelectedIndex = i;
             return;
@@ -81,8 +80,7 @@ namespace GaldaDex
       {
         for (int i = 0; i < baudRate.Items.Count; i++)
         {
-          int tmp = Convert.ToInt32(baudRate.Items[i].ToString());
-          if (tmp == value)
+          if (Convert.ToInt32(baudRate.Items[i].ToString()) == value)
           {
             baudRate.SelectedIndex = i;
             return;
@@ -230,11 +228,11 @@ namespace GaldaDex
 
       connection.Connect();
       if (connection is SerialConnection)
-        (connection as SerialConnection).BaudRate = BaudRate;
+        connection.BaudRate = BaudRate;
 
       // TRTAddress is read even when its field is hidden, so its text must still parse as a
       // number.
-      Clock clock = new Clock(connection, ProtocolType, TRTAddress, (ProtocolType)3);
+      Clock clock = new Clock(connection, ProtocolType, TRTAddress, ProtocolType.BSI4_Binary);
       if (clock.TestConnection())
         lblResult.Text = clock.GetModel() + " " + clock.GetFirmwareVersion() + Environment.NewLine + clock.GetDateTime().ToString("yyyy/MM/dd HH:mm");
       else
