@@ -7,8 +7,8 @@ using EosClocks;
 namespace GaldaDex
 {
   /// <summary>
-  /// The value's number picks the last data byte SetSecurityLevel sends: 0 sends "00", any other
-  /// value sends "01".
+  /// Picks the last data byte SetSecurityLevel sends: Level1 sends "00", any other value sends
+  /// "01".
   /// </summary>
   public enum AtmelSecurityLevel
   {
@@ -441,9 +441,9 @@ namespace GaldaDex
               // "\r\n". A full 16-byte line is therefore 5 + 32 + 2 = 39 characters. For 20 bytes:
               // 39 + (4 * 2 + 7) = 54.
               int expectedResultLength = ((packetLength / 16) * 39);
-              int modeResult = (packetLength % 16);
-              if (modeResult > 0)
-                expectedResultLength += (modeResult * 2) + 7;
+              int remainder = (packetLength % 16);
+              if (remainder > 0)
+                expectedResultLength += (remainder * 2) + 7;
               
               result = _connection.GetResultWithoutDecoding(expectedResultLength);
               if (result.Length < expectedResultLength)
@@ -487,7 +487,7 @@ namespace GaldaDex
     public bool SetSecurityLevel(AtmelSecurityLevel securityLevel)
     {
       string command = ":0200000305";
-      command += ((int)securityLevel == 0 ? "00" : "01");
+      command += (securityLevel == AtmelSecurityLevel.Level1 ? "00" : "01");
       command += Checksum(command);
 
       var result = SendCommandAndGetResultWithRetry(command);
